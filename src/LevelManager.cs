@@ -75,9 +75,8 @@ public class LevelManager : MonoBehaviour
     public void addCoins(int coins)
     {
         SoundManager._instance.coinsSubtractSound();
-        // The assignment goes through a property setter; what it does with the amount depends on
-        // GameEconomy.
-        GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME = coins;
+        // The setter stores what it is given, so the amount is added to the total first.
+        GameEconomy.instance.SET_GET_TOTAL_COINS_OF_GAME += coins;
         levelAndUpgradeManager.showCoins();
     }
 

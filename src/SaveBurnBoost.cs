@@ -85,9 +85,9 @@ public class SaveBurnBoost : Boosts
     }
     public override void unBoostItem()
     {
-        // Sets the stock to exactly 1 rather than adding 1 back. For example, 3 stocked, use one
-        // leaves 2, cancel gives 1.
-        GameEconomy.instance.SET_GET_TOTAL_BOOST_NO_BURN = 1;
+        // Gives back the one that boostItem used. For example, 3 stocked, use one leaves 2,
+        // cancel gives 3.
+        GameEconomy.instance.SET_GET_TOTAL_BOOST_NO_BURN += 1;
         numberOfBoostsAvailable = GameEconomy.instance.SET_GET_TOTAL_BOOST_NO_BURN;
         GameEconomy.instance.setPreffrenceValue(GameConstants.noBurnStove, 0);
         unBoostItemCommon();

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CustomerStayPosition : MonoBehaviour
+{
+    public bool isOccupied;
+    public Customer customerHoldingSpace;
+}
