@@ -114,7 +114,6 @@ namespace UnityEngine
         /// </summary>
         public static bool operator ==(Object a, Object b) => ReferenceEquals(a, b) || (!alive(a) && !alive(b));
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => alive(o);
         public override bool Equals(object other) => ReferenceEquals(this, other);
         public override int GetHashCode() => base.GetHashCode();
     }
@@ -200,7 +199,7 @@ namespace UnityEngine
             set => localPosition = parentTransform == null ? value : value - parentTransform.position;
         }
 
-        public Transform parent { get => parentTransform; set => SetParent(value); }
+        public Transform parent => parentTransform;
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
 
@@ -272,13 +271,8 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool isPlaying;
 
-        public void Play()
-        {
-            isPlaying = true;
-            Console.WriteLine("music: " + clip.name);
-        }
+        public void Play() => Console.WriteLine("music: " + clip.name);
 
         public void PlayOneShot(AudioClip shot, float volumeScale) => Console.WriteLine("sound: " + shot.name);
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.IO;
 using UnityEngine;
@@ -32,6 +33,19 @@ public abstract class GameTest
     protected static void click(string name) => Assert.Equal("", Scenes.command("click " + name));
 
     protected static void wait(float seconds) => Scenes.command("wait " + seconds.ToString(CultureInfo.InvariantCulture));
+
+    /// <summary>
+    /// What the stand-ins print (sounds, ads) while the action runs.
+    /// </summary>
+    protected static string printedBy(Action action)
+    {
+        TextWriter console = Console.Out;
+        var printed = new StringWriter();
+        Console.SetOut(printed);
+        action();
+        Console.SetOut(console);
+        return printed.ToString();
+    }
 
     protected static bool shown(string name) => GameObject.Find(name) != null;
 

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -79,20 +77,33 @@ public class LevelScreenTests : GameTest
     public void playLoadsTheKitchenThroughTheLoadingScreenWithAnAdEverySixthLoad()
     {
         start((GameConstants.adsCounter, 6));
-        TextWriter console = Console.Out;
-        var printed = new StringWriter();
-        Console.SetOut(printed);
-        click("Level1");
-        click("PlayButton");
-        Assert.True(shown("LoadingScreen"));
-        wait(0.07f);
-        Assert.EndsWith("%", text("LoadingText"));
-        wait(0.2f);
-        Console.SetOut(console);
-        Assert.Contains("ad: interstitial", printed.ToString());
+        string printed = printedBy(() =>
+        {
+            click("Level1");
+            click("PlayButton");
+            Assert.True(shown("LoadingScreen"));
+            wait(0.07f);
+            Assert.EndsWith("%", text("LoadingText"));
+            wait(0.2f);
+        });
+        Assert.Contains("ad: interstitial", printed);
         Assert.Equal(1, saved(GameConstants.adsCounter));
         Assert.True(shown("Table1"));
         Assert.False(shown("Levels"));
+    }
+
+    [Fact]
+    public void soundAndMusicPlayOnlyWhileTheirSavedStatusIsOn()
+    {
+        Assert.Contains("music: level_selection_music", printedBy(() => start()));
+        Assert.Contains("sound: button", printedBy(() => click("Level1")));
+        string printed = printedBy(() =>
+        {
+            start((GameConstants.soundStatus, 0), (GameConstants.musicStatus, 0));
+            click("Level1");
+        });
+        Assert.DoesNotContain("music:", printed);
+        Assert.DoesNotContain("sound:", printed);
     }
 
     [Fact]
