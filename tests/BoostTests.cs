@@ -72,16 +72,18 @@ public class BoostTests : GameTest
     }
 
     [Fact]
-    public void instantCookingTurnedOnCooksTheSteakAtOnce()
+    public void instantCookingTurnedOnCooksTheSteakAndMakesTheJuiceAtOnce()
     {
         start((GameConstants.levelNumber, 10), (GameConstants.numberOfInstantCookBoosts, 1));
-        click("Level1");
+        click("Level3");
         click("InstantCookBoost");
         click("PlayButton");
         wait(0.2f);
         click("Steak");
+        click("Juicer");
         wait(0.2f);
         Assert.Equal("steak_1_cooked", sprite("Steak(Clone)"));
+        Assert.False(find<Table1_ReadyToServeItemHolder>("JuiceHolder1").isFree);
     }
 
     [Fact]
