@@ -270,6 +270,7 @@ public class AutoServeCustomerBoost : MonoBehaviour
         if (numberOfBoostAvailable > 0)
         {
             GameEconomy.instance.SUBTRACT_TOTAL_BOOST_AUTO_SERVE_CUSTOMER(1);
+            numberOfBoostAvailable--;
         }
         isActive = true;
         powerUp.autoServePowerUpisActive();

@@ -115,11 +115,11 @@ public class CustomerManager : MonoBehaviour
                 customer[i].isSent = true;
                 isCustomAvilabe = customer[i];
                 // On levels 1 and 21 the chosen customer is moved to the end of the array by
-                // shifting the others down one place. For example, with [A,B,C] and A chosen, the
-                // array becomes [B,C,A].
+                // shifting the ones after it down one place. For example, with [A,B,C] and A
+                // chosen, the array becomes [B,C,A]; with B chosen, [A,C,B].
                 if (table.levelNumber== 1 || table.levelNumber==21)
                 {
-                    for (int a = 0; a < customer.Length-1; a++)
+                    for (int a = i; a < customer.Length-1; a++)
                     {
                         if (customer[a] != null)
                         {

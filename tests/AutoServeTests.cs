@@ -16,6 +16,11 @@ public class AutoServeTests : GameTest
         wait(0.5f);
         Assert.Equal("10", text("KitchenCoinsText"));
         Assert.False(find<Plate>("Plate1").isMainItemPlaced);
+
+        find<AutoServeCustomerBoost>("AutoServe").unBoostItem();
+        click("AutoServe");
+        Assert.True(shown("AutoServeBuyDialogue"));
+        Assert.Equal(0, GameEconomy.instance.SET_GET_TOTAL_BOOST_AUTO_SERVE_CUSTOMER);
     }
 
     [Fact]

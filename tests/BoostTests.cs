@@ -17,6 +17,16 @@ public class BoostTests : GameTest
         Assert.Equal(3, GameEconomy.instance.SET_GET_TOTAL_BOOST_INSTANT_COOK);
         Assert.Equal("3", text("InstantCookBoostCount"));
         Assert.False(shown("InstantCookBoostActive"));
+
+        start((GameConstants.levelNumber, 18), (GameConstants.numberOfNoBurnBoosts, 3), (GameConstants.numberOfCustomerBoosts, 3), (GameConstants.numberOfDoubleCoinsBoosts, 3));
+        click("Level1");
+        foreach (string boost in new[] { "SaveBurnBoost", "NoAngryCustomerBoost", "DoubleCoinsBoost" })
+        {
+            click(boost);
+            click(boost);
+            Assert.Equal("3", text(boost + "Count"));
+        }
+        Assert.Equal(3, GameEconomy.instance.SET_GET_TOTAL_BOOST_DOUBLE_COINS);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -155,6 +156,21 @@ public class KitchenTests : GameTest
         Assert.True(customers.customerOnTableList[0].timeOfCustomer > 43.5f);
         Assert.Equal(1, customers.isAnyCustomerWaiting());
         Assert.False(shown("CupCake"));
+    }
+
+    [Fact]
+    public void onLevel1ACustomerWhoLeavesOutOfTurnStaysInThePool()
+    {
+        start();
+        find<Level>("Level1").totalCustomers = 4;
+        play(1);
+        CustomerManager customers = find<CustomerManager>("Table1");
+        wait(40);
+        customers.giveCupCakeToCustomer(new GameObject("CupCake"), 0);
+        wait(40);
+        customers.giveCupCakeToCustomer(new GameObject("CupCake"), 0);
+        wait(15);
+        Assert.Equal(3, customers.customer.Distinct().Count());
     }
 
     [Fact]
