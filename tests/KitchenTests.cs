@@ -165,6 +165,8 @@ public class KitchenTests : GameTest
         find<Level>("Level1").totalCustomers = 4;
         play(1);
         CustomerManager customers = find<CustomerManager>("Table1");
+        // Cupcakes keep the first customer waiting, so the second leaves, then the third, sent
+        // in its place, leaves while the second is not yet sent again.
         wait(40);
         customers.giveCupCakeToCustomer(new GameObject("CupCake"), 0);
         wait(40);
