@@ -107,7 +107,7 @@ public class AutoServeCustomerBoost : MonoBehaviour
                         if (priceOfPowerUp <= GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME)
                         {
                             textOfInformation.text = string.Empty;
-                            priceText.text = (priceOfPowerUp).ToString();
+                            priceText.text = priceOfPowerUp.ToString();
                             priceText.gameObject.SetActive(true);
                             moreCoinsRequiredObject.SetActive(false);
                             buyGemsButton.SetActive(false);
@@ -120,7 +120,7 @@ public class AutoServeCustomerBoost : MonoBehaviour
                             // Shows the shortfall, e.g. a price of 50 with 30 gems displays "Need
                             // 20".
                             int remaining = priceOfPowerUp - GameEconomy.instance.SET_GET_TOTAL_GEMS_OF_GAME;
-                            textOfInformation.text = "Need " + (remaining).ToString();
+                            textOfInformation.text = "Need " + remaining.ToString();
                             moreCoinsRequiredObject.SetActive(true);
                             buyGemsButton.SetActive(true);
                             buyBoostButton.SetActive(false);
@@ -180,7 +180,7 @@ public class AutoServeCustomerBoost : MonoBehaviour
         priceOfPowerUp = 0;
         isFreeForUse = false;
         textOfInformation.text = string.Empty;
-        priceText.text = (priceOfPowerUp).ToString();
+        priceText.text = priceOfPowerUp.ToString();
         priceText.gameObject.SetActive(true);
         moreCoinsRequiredObject.SetActive(false);
         buyGemsButton.SetActive(false);

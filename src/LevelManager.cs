@@ -54,7 +54,7 @@ public class LevelManager : MonoBehaviour
         int levelUnlocked = GameEconomy.instance.getPreffrenceValue(GameConstants.levelNumber);
         for (int i = 0; i < level.Length; i++)
         {
-            level[i].GetComponent<Level>().levelNumber = i + 1;
+            level[i].levelNumber = i + 1;
             level[i].playAnimations(levelUnlocked);
         }
 

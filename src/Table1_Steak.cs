@@ -16,7 +16,7 @@ public class Table1_Steak : Table1_CookingItem
         // The saved upgrade level indexes the sprite arrays, so each array needs an entry for
         // every level.
         int upgradeLevel = GameEconomy.instance.getPreffrenceValue(GameConstants.upgradeTable1Steak);
-        GetComponent<Image>().sprite = (Sprite)itemUpgradeRaw[upgradeLevel];
+        GetComponent<Image>().sprite = itemUpgradeRaw[upgradeLevel];
         itemInPlateImage = itemUpgradeInPlate[upgradeLevel];
         // The cooking-stage images are copied element by element, so every upgrade array must be
         // at least as long as imagesTransforamtion. Any level other than 1 or 2 falls back to the
