@@ -75,10 +75,9 @@ public class CustomerManager : MonoBehaviour
     {
         item.transform.DOScale(new Vector3(0.3f, 0.3f, 0.3f), 0.2f);
 
-        float timeItem = 0.4f;
         if (item.transform != null)
         {
-            item.transform.DOMove(customer.orders[orderNumber].transform.position, timeItem, false).OnComplete(() =>
+            item.transform.DOMove(customer.orders[orderNumber].transform.position, 0.4f, false).OnComplete(() =>
             {
                 SoundManager._instance.orderServeSound();
                 customer.orders[orderNumber].SetActive(false);
@@ -107,13 +106,13 @@ public class CustomerManager : MonoBehaviour
     /// </summary>
     public void sendCustomerWithOrder(List<string> orderIDs, int isThumbsUpTarget)
     {
-        Customer isCustomAvilabe = null;
+        Customer chosenCustomer = null;
         for (int i = 0; i < customer.Length; i++)
         {
             if (!customer[i].isSent)
             {
                 customer[i].isSent = true;
-                isCustomAvilabe = customer[i];
+                chosenCustomer = customer[i];
                 // On levels 1 and 21 the chosen customer is moved to the end of the array by
                 // shifting the ones after it down one place. For example, with [A,B,C] and A
                 // chosen, the array becomes [B,C,A]; with B chosen, [A,C,B].
@@ -127,12 +126,12 @@ public class CustomerManager : MonoBehaviour
                         }
                         
                     }
-                    customer[customer.Length - 1] = isCustomAvilabe;
+                    customer[customer.Length - 1] = chosenCustomer;
                 }
                 break;
             }
         }
-        if (isCustomAvilabe != null)
+        if (chosenCustomer != null)
         {
             
             // If no stay position is free, the customer stays marked as sent but is neither seated
@@ -142,10 +141,10 @@ public class CustomerManager : MonoBehaviour
                 if (!customerStayPosition[i].isOccupied)
                 {
                     customerStayPosition[i].isOccupied = true;
-                    customerStayPosition[i].customerHoldingSpace = isCustomAvilabe;
-                    customerOnTableList.Add(isCustomAvilabe);
-                    isCustomAvilabe.customerStayPosition = customerStayPosition[i];
-                    isCustomAvilabe.sendCustomerWithOrder(orderIDs, isThumbsUpTarget);
+                    customerStayPosition[i].customerHoldingSpace = chosenCustomer;
+                    customerOnTableList.Add(chosenCustomer);
+                    chosenCustomer.customerStayPosition = customerStayPosition[i];
+                    chosenCustomer.sendCustomerWithOrder(orderIDs, isThumbsUpTarget);
                     break;
                 }
             }

@@ -136,15 +136,15 @@ public class LevelAndUpgradeManager : MonoBehaviour
         adsCounter++;
         PlayerPrefs.SetInt(GameConstants.adsCounter,adsCounter);
 
-        AsyncOperation asyncOperartion = SceneManager.LoadSceneAsync(sceneName);
+        AsyncOperation asyncOperation = SceneManager.LoadSceneAsync(sceneName);
 
         // Unity reports progress only up to about 0.9 until activation, so the bar and the
         // percentage text may never reach 100% before the scene switches.
-        while (!asyncOperartion.isDone)
+        while (!asyncOperation.isDone)
         {
             // progress is a float, so the text can show fractional percentages.
-            LoadingText.text = (asyncOperartion.progress * 100).ToString() + "%";
-            fillLoadingImage.fillAmount = asyncOperartion.progress;
+            LoadingText.text = (asyncOperation.progress * 100).ToString() + "%";
+            fillLoadingImage.fillAmount = asyncOperation.progress;
             yield return null;
         }
     }

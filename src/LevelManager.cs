@@ -26,12 +26,12 @@ public class LevelManager : MonoBehaviour
     /// <summary>
     /// Logs the scrollbar value, waits two seconds and then sets the value, logging it again.
     /// </summary>
-    IEnumerator changeValueOfScroll(Level value)
+    IEnumerator changeValueOfScroll(Level level)
     {
-        Debug.Log(scrollValueBar[levelAndUpgradeManager.worldNumber].value + "     " + value.valueOfScroll);
+        Debug.Log(scrollValueBar[levelAndUpgradeManager.worldNumber].value + "     " + level.valueOfScroll);
         yield return new WaitForSeconds(2.0f);
-        scrollValueBar[levelAndUpgradeManager.worldNumber].value = value.valueOfScroll;
-        Debug.Log(scrollValueBar[levelAndUpgradeManager.worldNumber].value + "     " + value.valueOfScroll);
+        scrollValueBar[levelAndUpgradeManager.worldNumber].value = level.valueOfScroll;
+        Debug.Log(scrollValueBar[levelAndUpgradeManager.worldNumber].value + "     " + level.valueOfScroll);
     }
 
     public void ShowWhyLevelCantOpen(int requiredKeys, bool isLevel)
